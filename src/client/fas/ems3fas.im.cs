@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Renlera.EMS3.UI;
 using Renlera.Common.Data;
-using Renlera.Common.Language;
 using Renlera.Common.SmartControl;
 using Renlera.Common.ProductControl;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Renlera.Framework;
 using Renlera.Common;
 using Renlera.Common.Data;
-using Renlera.Common.CustomException;
 
 using Renlera.EMS3.COMM;
 using Renlera.EMS3.ControlTier.Fas;
@@ -1085,7 +1084,7 @@ namespace Renlera.EMS3.ControlTier.Fas
                 hdEntity.G_name = ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[3].Text;
                 hdEntity.Code_t_s = ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[2].Text;
                 hdEntity.Modify_mark = Renlera.Common.Data.CodeListSet.CLS.Value2Code("Ems3ModifyMark",
-                    ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[4].Text);
+                    ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[6].Text);
 
                 string tableName = ((Ems3FasInput)baseControl).tableName;
                 if (tableName == "Pre")
@@ -1131,7 +1130,7 @@ namespace Renlera.EMS3.ControlTier.Fas
                     hdEntity.G_name = ems3FasList.listViewIm.DataSource.Rows[i][3].ToString();
                     hdEntity.Code_t_s = ems3FasList.listViewIm.DataSource.Rows[i][2].ToString();
                     hdEntity.Modify_mark = Renlera.Common.Data.CodeListSet.CLS.Value2Code("Ems3ModifyMark",
-                        ems3FasList.listViewIm.DataSource.Rows[i][4].ToString());
+                        ems3FasList.listViewIm.DataSource.Rows[i][6].ToString());
                 }
                 else
                 {
@@ -1139,7 +1138,7 @@ namespace Renlera.EMS3.ControlTier.Fas
                     hdEntity.G_name = ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[3].Text;
                     hdEntity.Code_t_s = ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[2].Text;
                     hdEntity.Modify_mark = Renlera.Common.Data.CodeListSet.CLS.Value2Code("Ems3ModifyMark",
-                        ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[4].Text);
+                        ems3FasList.listViewIm.baseListView1.SelectedItems[i].SubItems[6].Text);
                 }
 
                 string tableName = ((Ems3FasInput)baseControl).tableName;

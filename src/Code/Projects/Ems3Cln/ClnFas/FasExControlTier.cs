@@ -10,7 +10,6 @@ using Renlera.Common.Data;
 using Renlera.Common.SmartControl;
 using Renlera.Common.ProductControl;
 using Renlera.Framework;
-using Renlera.EMS3.DataTier.Por;
 using Renlera.EMS3.DataTier.Fas;
 namespace Renlera.EMS3.ControlTier.Fas
 {

@@ -1,4 +1,3 @@
-using Renlera.EMS3.ClnTool;
 using Renlera.Framework;
 using Renlera.EMS3.ClnComm;
 

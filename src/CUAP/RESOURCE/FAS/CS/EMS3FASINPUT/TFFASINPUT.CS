@@ -4,16 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.EnterpriseServices;
 using System.Data.SqlClient;
-using Renlera.EMS3.Entity;
-using Renlera.EMS3.Entity.Fas;
 using Renlera.EMS3.Comm;
-using Renlera.EMS3.Tool;
 using Renlera.EMS3.UI.Fas;
-using Renlera.EMS3.UI.Tool;
 using Renlera.EMS3.UI;
-using Renlera.EMS3.Report;
-using Renlera.EMS3.Client.DB;
-using Renlera.EMS3.CodeList;
 #endregion
 
 namespace Renlera.EMS3.UI.Fas
