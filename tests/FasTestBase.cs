@@ -138,11 +138,12 @@ namespace Ems3Fas.Tests
 			Application.DoEvents();
 		}
 
-		/// <summary>选中列表的第 index 行</summary>
-		protected static void Select(Ems3FasIm list, int index)
+		/// <summary>点击列表中序号为 gNo 的行</summary>
+		protected static void Select(Ems3FasIm list, string gNo)
 		{
 			list.listViewIm.baseListView1.Focus();
-			list.listViewIm.baseListView1.Items[index].Selected = true;
+			foreach (ListViewItem item in list.listViewIm.baseListView1.Items)
+				item.Selected = item.SubItems[1].Text == gNo;
 			Application.DoEvents();
 		}
 

@@ -127,25 +127,25 @@ namespace Renlera.EMS3.ClnComm
 		}
 
 		// 读取表头 (TableName 为 Pre 或 Cur), 无数据时提示
-		private bool LoadHead(int Ems3Type, BaseUserControl baseControl)
+		private DataTable SelectHead(int Ems3Type, BaseUserControl baseControl)
 		{
 			Object[] objArray = DealBiz("Select", Ems3Type, GetViewEntNo(baseControl), baseControl, GetTypeInfo() + "读取表头数据失败");
-			if (objArray == null)
-				return false;
-			if (objArray[2] == null)
+			if (objArray != null && objArray[2] == null)
 			{
 				ShowErrorMessage(GetTypeInfo() + "没有找到该数据", baseControl);
 				SetFocusEntNo(baseControl);
-				return false;
 			}
-			FillHead((DataTable)objArray[2], baseControl);
-			return true;
+			return objArray == null ? null : (DataTable)objArray[2];
 		}
 
+		// 读取的数据可修改, 关键字段只读
 		public override bool ModKeyPress(int Ems3Type, BaseUserControl baseControl)
 		{
-			if (!LoadHead(Ems3Type, baseControl))
+			DataTable dataTable = SelectHead(Ems3Type, baseControl);
+			if (dataTable == null)
 				return false;
+			ClearViewData(baseControl);
+			FillHead(dataTable, baseControl);
 			SetEntNoRead(baseControl);
 			ControlToolBar(4, baseControl);
 			return true;
@@ -174,8 +174,10 @@ namespace Renlera.EMS3.ClnComm
 
 		public override bool SearchData(int Ems3Type, BaseUserControl baseControl)
 		{
-			if (!LoadHead(Ems3Type, baseControl))
+			DataTable dataTable = SelectHead(Ems3Type, baseControl);
+			if (dataTable == null)
 				return false;
+			FillHead(dataTable, baseControl);
 			ReadOnly(baseControl);
 			ControlToolBar(6, baseControl);
 			return true;
