@@ -26,14 +26,23 @@ namespace Renlera.Common.SmartControl
 		public Color FocusedBackColor { get; set; }
 		public Color WarningBackColor { get; set; }
 
+		private bool leftOnKey;
+
+		protected override void OnLostFocus(System.EventArgs e)
+		{
+			this.leftOnKey = true;
+			base.OnLostFocus(e);
+		}
+
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
+			this.leftOnKey = false;
 			base.OnKeyPress(e);
 			if (e.KeyChar == '\r')
 			{
 				e.Handled = true;
-				// 处理程序已移走焦点时不再移动
-				if (this.EnterChangeFocus && this.Focused && this.Parent != null)
+				// 处理程序移走了焦点或显示了提示时不再移动
+				if (this.EnterChangeFocus && !this.leftOnKey && this.Parent != null)
 					this.Parent.SelectNextControl(this, true, true, true, true);
 			}
 		}
