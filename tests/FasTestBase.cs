@@ -25,6 +25,7 @@ namespace Ems3Fas.Tests
 		private static System.Windows.Forms.Timer answerTimer;
 		public static readonly List<string> Messages = new List<string>();
 		public static DialogResult Answer = DialogResult.Yes;
+		public static Action<Form> OnDialog;
 
 		protected Ems3Main main;
 		protected Ems3FasInput screen;
@@ -53,6 +54,7 @@ namespace Ems3Fas.Tests
 				Directory.Delete(Path.Combine(dir, "test-outbox"), true);
 			Messages.Clear();
 			Answer = DialogResult.Yes;
+			OnDialog = null;
 		}
 
 		public void Dispose()
@@ -66,7 +68,15 @@ namespace Ems3Fas.Tests
 			foreach (Form form in new List<Form>(EnumerateForms()))
 			{
 				if (form.GetType().Name != "MessageBoxForm")
+				{
+					Action<Form> onDialog = OnDialog;
+					if (form.Modal && onDialog != null)
+					{
+						OnDialog = null;
+						onDialog(form);
+					}
 					continue;
+				}
 				FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 				Messages.Add((string)text.GetValue(form));
 				form.DialogResult = Answer;
