@@ -214,13 +214,13 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxCop_ems_no.EnterChangeFocus = true;
 			this.textBoxCop_ems_no.Location = new System.Drawing.Point(84, 0);
 			this.textBoxCop_ems_no.Name = "textBoxCop_ems_no";
-			this.textBoxCop_ems_no.Size = new System.Drawing.Size(110, 18);
+			this.textBoxCop_ems_no.Size = new System.Drawing.Size(303, 18);
 			this.textBoxCop_ems_no.TabIndex = 1;
 			// 
 			// labelEms_no
 			// 
 			this.labelEms_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelEms_no.Location = new System.Drawing.Point(193, 0);
+			this.labelEms_no.Location = new System.Drawing.Point(386, 0);
 			this.labelEms_no.Name = "labelEms_no";
 			this.labelEms_no.Size = new System.Drawing.Size(85, 18);
 			this.labelEms_no.Text = "帐册号";
@@ -231,7 +231,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxEms_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxEms_no.Comment = "输入帐册号";
 			this.textBoxEms_no.EnterChangeFocus = true;
-			this.textBoxEms_no.Location = new System.Drawing.Point(277, 0);
+			this.textBoxEms_no.Location = new System.Drawing.Point(470, 0);
 			this.textBoxEms_no.Name = "textBoxEms_no";
 			this.textBoxEms_no.Size = new System.Drawing.Size(110, 18);
 			this.textBoxEms_no.TabIndex = 3;
@@ -239,7 +239,7 @@ namespace Renlera.EMS3.UI.Fas
 			// labelFascicle_no
 			// 
 			this.labelFascicle_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFascicle_no.Location = new System.Drawing.Point(386, 0);
+			this.labelFascicle_no.Location = new System.Drawing.Point(579, 0);
 			this.labelFascicle_no.Name = "labelFascicle_no";
 			this.labelFascicle_no.Size = new System.Drawing.Size(85, 18);
 			this.labelFascicle_no.Text = "分册号";
@@ -250,15 +250,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFascicle_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxFascicle_no.Comment = "输入分册号";
 			this.textBoxFascicle_no.EnterChangeFocus = true;
-			this.textBoxFascicle_no.Location = new System.Drawing.Point(470, 0);
+			this.textBoxFascicle_no.Location = new System.Drawing.Point(663, 0);
 			this.textBoxFascicle_no.Name = "textBoxFascicle_no";
-			this.textBoxFascicle_no.Size = new System.Drawing.Size(110, 18);
+			this.textBoxFascicle_no.Size = new System.Drawing.Size(107, 18);
 			this.textBoxFascicle_no.TabIndex = 5;
 			// 
 			// labelDeclare_type
 			// 
 			this.labelDeclare_type.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelDeclare_type.Location = new System.Drawing.Point(579, 0);
+			this.labelDeclare_type.Location = new System.Drawing.Point(386, 108);
 			this.labelDeclare_type.Name = "labelDeclare_type";
 			this.labelDeclare_type.Size = new System.Drawing.Size(85, 18);
 			this.labelDeclare_type.Text = "申报类型";
@@ -270,15 +270,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxDeclare_type.CodeList = Renlera.Common.Data.CodeLists.DeclareType;
 			this.textBoxDeclare_type.Comment = "申报类型";
 			this.textBoxDeclare_type.EnterChangeFocus = true;
-			this.textBoxDeclare_type.Location = new System.Drawing.Point(663, 0);
+			this.textBoxDeclare_type.Location = new System.Drawing.Point(470, 108);
 			this.textBoxDeclare_type.Name = "textBoxDeclare_type";
-			this.textBoxDeclare_type.Size = new System.Drawing.Size(107, 18);
-			this.textBoxDeclare_type.TabIndex = 7;
+			this.textBoxDeclare_type.Size = new System.Drawing.Size(110, 18);
+			this.textBoxDeclare_type.TabIndex = 45;
 			// 
 			// labelTrade_code
 			// 
 			this.labelTrade_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelTrade_code.Location = new System.Drawing.Point(0, 20);
+			this.labelTrade_code.Location = new System.Drawing.Point(0, 18);
 			this.labelTrade_code.Name = "labelTrade_code";
 			this.labelTrade_code.Size = new System.Drawing.Size(85, 18);
 			this.labelTrade_code.Text = "经营单位编码";
@@ -289,15 +289,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxTrade_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxTrade_code.Comment = "经营单位编码";
 			this.textBoxTrade_code.EnterChangeFocus = true;
-			this.textBoxTrade_code.Location = new System.Drawing.Point(84, 20);
+			this.textBoxTrade_code.Location = new System.Drawing.Point(84, 18);
 			this.textBoxTrade_code.Name = "textBoxTrade_code";
 			this.textBoxTrade_code.Size = new System.Drawing.Size(110, 18);
-			this.textBoxTrade_code.TabIndex = 9;
+			this.textBoxTrade_code.TabIndex = 7;
 			// 
 			// labelTrade_name
 			// 
 			this.labelTrade_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelTrade_name.Location = new System.Drawing.Point(193, 20);
+			this.labelTrade_name.Location = new System.Drawing.Point(193, 18);
 			this.labelTrade_name.Name = "labelTrade_name";
 			this.labelTrade_name.Size = new System.Drawing.Size(85, 18);
 			this.labelTrade_name.Text = "经营单位名称";
@@ -308,15 +308,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxTrade_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxTrade_name.Comment = "经营单位名称";
 			this.textBoxTrade_name.EnterChangeFocus = true;
-			this.textBoxTrade_name.Location = new System.Drawing.Point(277, 20);
+			this.textBoxTrade_name.Location = new System.Drawing.Point(277, 18);
 			this.textBoxTrade_name.Name = "textBoxTrade_name";
 			this.textBoxTrade_name.Size = new System.Drawing.Size(303, 18);
-			this.textBoxTrade_name.TabIndex = 11;
+			this.textBoxTrade_name.TabIndex = 9;
 			// 
 			// labelTrade_mode
 			// 
 			this.labelTrade_mode.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelTrade_mode.Location = new System.Drawing.Point(579, 20);
+			this.labelTrade_mode.Location = new System.Drawing.Point(579, 18);
 			this.labelTrade_mode.Name = "labelTrade_mode";
 			this.labelTrade_mode.Size = new System.Drawing.Size(85, 18);
 			this.labelTrade_mode.Text = "贸易方式";
@@ -328,15 +328,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxTrade_mode.CodeList = Renlera.Common.Data.CodeLists.TradeMode;
 			this.textBoxTrade_mode.Comment = "贸易方式";
 			this.textBoxTrade_mode.EnterChangeFocus = true;
-			this.textBoxTrade_mode.Location = new System.Drawing.Point(663, 20);
+			this.textBoxTrade_mode.Location = new System.Drawing.Point(663, 18);
 			this.textBoxTrade_mode.Name = "textBoxTrade_mode";
 			this.textBoxTrade_mode.Size = new System.Drawing.Size(107, 18);
-			this.textBoxTrade_mode.TabIndex = 13;
+			this.textBoxTrade_mode.TabIndex = 11;
 			// 
 			// labelOwner_code
 			// 
 			this.labelOwner_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelOwner_code.Location = new System.Drawing.Point(0, 40);
+			this.labelOwner_code.Location = new System.Drawing.Point(0, 36);
 			this.labelOwner_code.Name = "labelOwner_code";
 			this.labelOwner_code.Size = new System.Drawing.Size(85, 18);
 			this.labelOwner_code.Text = "收货单位编码";
@@ -347,15 +347,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxOwner_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxOwner_code.Comment = "收货单位编码";
 			this.textBoxOwner_code.EnterChangeFocus = true;
-			this.textBoxOwner_code.Location = new System.Drawing.Point(84, 40);
+			this.textBoxOwner_code.Location = new System.Drawing.Point(84, 36);
 			this.textBoxOwner_code.Name = "textBoxOwner_code";
 			this.textBoxOwner_code.Size = new System.Drawing.Size(110, 18);
-			this.textBoxOwner_code.TabIndex = 15;
+			this.textBoxOwner_code.TabIndex = 13;
 			// 
 			// labelOwner_name
 			// 
 			this.labelOwner_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelOwner_name.Location = new System.Drawing.Point(193, 40);
+			this.labelOwner_name.Location = new System.Drawing.Point(193, 36);
 			this.labelOwner_name.Name = "labelOwner_name";
 			this.labelOwner_name.Size = new System.Drawing.Size(85, 18);
 			this.labelOwner_name.Text = "收货单位名称";
@@ -366,15 +366,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxOwner_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxOwner_name.Comment = "收货单位名称";
 			this.textBoxOwner_name.EnterChangeFocus = true;
-			this.textBoxOwner_name.Location = new System.Drawing.Point(277, 40);
+			this.textBoxOwner_name.Location = new System.Drawing.Point(277, 36);
 			this.textBoxOwner_name.Name = "textBoxOwner_name";
 			this.textBoxOwner_name.Size = new System.Drawing.Size(303, 18);
-			this.textBoxOwner_name.TabIndex = 17;
+			this.textBoxOwner_name.TabIndex = 15;
 			// 
 			// labelDeclare_code
 			// 
 			this.labelDeclare_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelDeclare_code.Location = new System.Drawing.Point(579, 40);
+			this.labelDeclare_code.Location = new System.Drawing.Point(579, 36);
 			this.labelDeclare_code.Name = "labelDeclare_code";
 			this.labelDeclare_code.Size = new System.Drawing.Size(85, 18);
 			this.labelDeclare_code.Text = "申报单位编码";
@@ -385,15 +385,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxDeclare_code.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxDeclare_code.Comment = "申报单位编码";
 			this.textBoxDeclare_code.EnterChangeFocus = true;
-			this.textBoxDeclare_code.Location = new System.Drawing.Point(663, 40);
+			this.textBoxDeclare_code.Location = new System.Drawing.Point(663, 36);
 			this.textBoxDeclare_code.Name = "textBoxDeclare_code";
 			this.textBoxDeclare_code.Size = new System.Drawing.Size(107, 18);
-			this.textBoxDeclare_code.TabIndex = 19;
+			this.textBoxDeclare_code.TabIndex = 17;
 			// 
 			// labelDeclare_name
 			// 
 			this.labelDeclare_name.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelDeclare_name.Location = new System.Drawing.Point(0, 60);
+			this.labelDeclare_name.Location = new System.Drawing.Point(0, 54);
 			this.labelDeclare_name.Name = "labelDeclare_name";
 			this.labelDeclare_name.Size = new System.Drawing.Size(85, 18);
 			this.labelDeclare_name.Text = "申报单位名称";
@@ -405,15 +405,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxDeclare_name.CodeList = Renlera.Common.Data.CodeLists.None;
 			this.textBoxDeclare_name.Comment = "申报单位名称";
 			this.textBoxDeclare_name.EnterChangeFocus = true;
-			this.textBoxDeclare_name.Location = new System.Drawing.Point(84, 60);
+			this.textBoxDeclare_name.Location = new System.Drawing.Point(84, 54);
 			this.textBoxDeclare_name.Name = "textBoxDeclare_name";
 			this.textBoxDeclare_name.Size = new System.Drawing.Size(303, 18);
-			this.textBoxDeclare_name.TabIndex = 21;
+			this.textBoxDeclare_name.TabIndex = 19;
 			// 
 			// labelDeclare_date
 			// 
 			this.labelDeclare_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelDeclare_date.Location = new System.Drawing.Point(386, 60);
+			this.labelDeclare_date.Location = new System.Drawing.Point(386, 54);
 			this.labelDeclare_date.Name = "labelDeclare_date";
 			this.labelDeclare_date.Size = new System.Drawing.Size(85, 18);
 			this.labelDeclare_date.Text = "帐册申报日期";
@@ -424,15 +424,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxDeclare_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxDeclare_date.Comment = "帐册申报日期";
 			this.textBoxDeclare_date.EnterChangeFocus = true;
-			this.textBoxDeclare_date.Location = new System.Drawing.Point(470, 60);
+			this.textBoxDeclare_date.Location = new System.Drawing.Point(470, 54);
 			this.textBoxDeclare_date.Name = "textBoxDeclare_date";
 			this.textBoxDeclare_date.Size = new System.Drawing.Size(110, 18);
-			this.textBoxDeclare_date.TabIndex = 23;
+			this.textBoxDeclare_date.TabIndex = 21;
 			// 
 			// labelInput_date
 			// 
 			this.labelInput_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelInput_date.Location = new System.Drawing.Point(579, 60);
+			this.labelInput_date.Location = new System.Drawing.Point(579, 54);
 			this.labelInput_date.Name = "labelInput_date";
 			this.labelInput_date.Size = new System.Drawing.Size(85, 18);
 			this.labelInput_date.Text = "帐册录入日期";
@@ -443,15 +443,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxInput_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxInput_date.Comment = "帐册录入日期";
 			this.textBoxInput_date.EnterChangeFocus = true;
-			this.textBoxInput_date.Location = new System.Drawing.Point(663, 60);
+			this.textBoxInput_date.Location = new System.Drawing.Point(663, 54);
 			this.textBoxInput_date.Name = "textBoxInput_date";
 			this.textBoxInput_date.Size = new System.Drawing.Size(107, 18);
-			this.textBoxInput_date.TabIndex = 25;
+			this.textBoxInput_date.TabIndex = 23;
 			// 
 			// labelInput_er
 			// 
 			this.labelInput_er.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelInput_er.Location = new System.Drawing.Point(0, 80);
+			this.labelInput_er.Location = new System.Drawing.Point(0, 72);
 			this.labelInput_er.Name = "labelInput_er";
 			this.labelInput_er.Size = new System.Drawing.Size(85, 18);
 			this.labelInput_er.Text = "录入员";
@@ -462,15 +462,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxInput_er.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxInput_er.Comment = "录入员";
 			this.textBoxInput_er.EnterChangeFocus = true;
-			this.textBoxInput_er.Location = new System.Drawing.Point(84, 80);
+			this.textBoxInput_er.Location = new System.Drawing.Point(84, 72);
 			this.textBoxInput_er.Name = "textBoxInput_er";
 			this.textBoxInput_er.Size = new System.Drawing.Size(110, 18);
-			this.textBoxInput_er.TabIndex = 27;
+			this.textBoxInput_er.TabIndex = 25;
 			// 
 			// labelContr_no
 			// 
 			this.labelContr_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelContr_no.Location = new System.Drawing.Point(193, 80);
+			this.labelContr_no.Location = new System.Drawing.Point(193, 72);
 			this.labelContr_no.Name = "labelContr_no";
 			this.labelContr_no.Size = new System.Drawing.Size(85, 18);
 			this.labelContr_no.Text = "合同号";
@@ -481,15 +481,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxContr_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxContr_no.Comment = "合同号";
 			this.textBoxContr_no.EnterChangeFocus = true;
-			this.textBoxContr_no.Location = new System.Drawing.Point(277, 80);
+			this.textBoxContr_no.Location = new System.Drawing.Point(277, 72);
 			this.textBoxContr_no.Name = "textBoxContr_no";
 			this.textBoxContr_no.Size = new System.Drawing.Size(110, 18);
-			this.textBoxContr_no.TabIndex = 29;
+			this.textBoxContr_no.TabIndex = 27;
 			// 
 			// labelEnd_date
 			// 
 			this.labelEnd_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelEnd_date.Location = new System.Drawing.Point(386, 80);
+			this.labelEnd_date.Location = new System.Drawing.Point(386, 72);
 			this.labelEnd_date.Name = "labelEnd_date";
 			this.labelEnd_date.Size = new System.Drawing.Size(85, 18);
 			this.labelEnd_date.Text = "结束日期";
@@ -500,15 +500,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxEnd_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxEnd_date.Comment = "帐册结束日期";
 			this.textBoxEnd_date.EnterChangeFocus = true;
-			this.textBoxEnd_date.Location = new System.Drawing.Point(470, 80);
+			this.textBoxEnd_date.Location = new System.Drawing.Point(470, 72);
 			this.textBoxEnd_date.Name = "textBoxEnd_date";
 			this.textBoxEnd_date.Size = new System.Drawing.Size(110, 18);
-			this.textBoxEnd_date.TabIndex = 31;
+			this.textBoxEnd_date.TabIndex = 29;
 			// 
 			// labelEms_appr_no
 			// 
 			this.labelEms_appr_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelEms_appr_no.Location = new System.Drawing.Point(579, 80);
+			this.labelEms_appr_no.Location = new System.Drawing.Point(579, 72);
 			this.labelEms_appr_no.Name = "labelEms_appr_no";
 			this.labelEms_appr_no.Size = new System.Drawing.Size(85, 18);
 			this.labelEms_appr_no.Text = "批准证号";
@@ -519,15 +519,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxEms_appr_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxEms_appr_no.Comment = "帐册批准证号";
 			this.textBoxEms_appr_no.EnterChangeFocus = true;
-			this.textBoxEms_appr_no.Location = new System.Drawing.Point(663, 80);
+			this.textBoxEms_appr_no.Location = new System.Drawing.Point(663, 72);
 			this.textBoxEms_appr_no.Name = "textBoxEms_appr_no";
 			this.textBoxEms_appr_no.Size = new System.Drawing.Size(107, 18);
-			this.textBoxEms_appr_no.TabIndex = 33;
+			this.textBoxEms_appr_no.TabIndex = 31;
 			// 
 			// labelImg_items
 			// 
 			this.labelImg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelImg_items.Location = new System.Drawing.Point(0, 100);
+			this.labelImg_items.Location = new System.Drawing.Point(0, 90);
 			this.labelImg_items.Name = "labelImg_items";
 			this.labelImg_items.Size = new System.Drawing.Size(85, 18);
 			this.labelImg_items.Text = "帐册料件项数";
@@ -538,15 +538,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxImg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxImg_items.Comment = "帐册料件项数";
 			this.textBoxImg_items.EnterChangeFocus = true;
-			this.textBoxImg_items.Location = new System.Drawing.Point(84, 100);
+			this.textBoxImg_items.Location = new System.Drawing.Point(84, 90);
 			this.textBoxImg_items.Name = "textBoxImg_items";
 			this.textBoxImg_items.Size = new System.Drawing.Size(110, 18);
-			this.textBoxImg_items.TabIndex = 35;
+			this.textBoxImg_items.TabIndex = 33;
 			// 
 			// labelExg_items
 			// 
 			this.labelExg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelExg_items.Location = new System.Drawing.Point(193, 100);
+			this.labelExg_items.Location = new System.Drawing.Point(193, 90);
 			this.labelExg_items.Name = "labelExg_items";
 			this.labelExg_items.Size = new System.Drawing.Size(85, 18);
 			this.labelExg_items.Text = "帐册成品项数";
@@ -557,15 +557,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxExg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxExg_items.Comment = "帐册成品项数";
 			this.textBoxExg_items.EnterChangeFocus = true;
-			this.textBoxExg_items.Location = new System.Drawing.Point(277, 100);
+			this.textBoxExg_items.Location = new System.Drawing.Point(277, 90);
 			this.textBoxExg_items.Name = "textBoxExg_items";
 			this.textBoxExg_items.Size = new System.Drawing.Size(110, 18);
-			this.textBoxExg_items.TabIndex = 37;
+			this.textBoxExg_items.TabIndex = 35;
 			// 
 			// labelImg_amount
 			// 
 			this.labelImg_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelImg_amount.Location = new System.Drawing.Point(386, 100);
+			this.labelImg_amount.Location = new System.Drawing.Point(386, 90);
 			this.labelImg_amount.Name = "labelImg_amount";
 			this.labelImg_amount.Size = new System.Drawing.Size(85, 18);
 			this.labelImg_amount.Text = "进口总金额";
@@ -576,15 +576,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxImg_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxImg_amount.Comment = "进口总金额";
 			this.textBoxImg_amount.EnterChangeFocus = true;
-			this.textBoxImg_amount.Location = new System.Drawing.Point(470, 100);
+			this.textBoxImg_amount.Location = new System.Drawing.Point(470, 90);
 			this.textBoxImg_amount.Name = "textBoxImg_amount";
 			this.textBoxImg_amount.Size = new System.Drawing.Size(110, 18);
-			this.textBoxImg_amount.TabIndex = 39;
+			this.textBoxImg_amount.TabIndex = 37;
 			// 
 			// labelExg_amount
 			// 
 			this.labelExg_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelExg_amount.Location = new System.Drawing.Point(579, 100);
+			this.labelExg_amount.Location = new System.Drawing.Point(579, 90);
 			this.labelExg_amount.Name = "labelExg_amount";
 			this.labelExg_amount.Size = new System.Drawing.Size(85, 18);
 			this.labelExg_amount.Text = "出口总金额";
@@ -595,15 +595,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxExg_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxExg_amount.Comment = "出口总金额";
 			this.textBoxExg_amount.EnterChangeFocus = true;
-			this.textBoxExg_amount.Location = new System.Drawing.Point(663, 100);
+			this.textBoxExg_amount.Location = new System.Drawing.Point(663, 90);
 			this.textBoxExg_amount.Name = "textBoxExg_amount";
 			this.textBoxExg_amount.Size = new System.Drawing.Size(107, 18);
-			this.textBoxExg_amount.TabIndex = 41;
+			this.textBoxExg_amount.TabIndex = 39;
 			// 
 			// labelCorr_ems_no
 			// 
 			this.labelCorr_ems_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelCorr_ems_no.Location = new System.Drawing.Point(0, 120);
+			this.labelCorr_ems_no.Location = new System.Drawing.Point(0, 108);
 			this.labelCorr_ems_no.Name = "labelCorr_ems_no";
 			this.labelCorr_ems_no.Size = new System.Drawing.Size(85, 18);
 			this.labelCorr_ems_no.Text = "对口帐册号";
@@ -614,15 +614,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxCorr_ems_no.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxCorr_ems_no.Comment = "对口帐册号";
 			this.textBoxCorr_ems_no.EnterChangeFocus = true;
-			this.textBoxCorr_ems_no.Location = new System.Drawing.Point(84, 120);
+			this.textBoxCorr_ems_no.Location = new System.Drawing.Point(84, 108);
 			this.textBoxCorr_ems_no.Name = "textBoxCorr_ems_no";
 			this.textBoxCorr_ems_no.Size = new System.Drawing.Size(110, 18);
-			this.textBoxCorr_ems_no.TabIndex = 43;
+			this.textBoxCorr_ems_no.TabIndex = 41;
 			// 
 			// labelProduct_ratio
 			// 
 			this.labelProduct_ratio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelProduct_ratio.Location = new System.Drawing.Point(193, 120);
+			this.labelProduct_ratio.Location = new System.Drawing.Point(193, 108);
 			this.labelProduct_ratio.Name = "labelProduct_ratio";
 			this.labelProduct_ratio.Size = new System.Drawing.Size(85, 18);
 			this.labelProduct_ratio.Text = "生产能力";
@@ -633,15 +633,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxProduct_ratio.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxProduct_ratio.Comment = "生产能力";
 			this.textBoxProduct_ratio.EnterChangeFocus = true;
-			this.textBoxProduct_ratio.Location = new System.Drawing.Point(277, 120);
+			this.textBoxProduct_ratio.Location = new System.Drawing.Point(277, 108);
 			this.textBoxProduct_ratio.Name = "textBoxProduct_ratio";
 			this.textBoxProduct_ratio.Size = new System.Drawing.Size(110, 18);
-			this.textBoxProduct_ratio.TabIndex = 45;
+			this.textBoxProduct_ratio.TabIndex = 43;
 			// 
 			// labelI_e_port
 			// 
 			this.labelI_e_port.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelI_e_port.Location = new System.Drawing.Point(386, 120);
+			this.labelI_e_port.Location = new System.Drawing.Point(579, 108);
 			this.labelI_e_port.Name = "labelI_e_port";
 			this.labelI_e_port.Size = new System.Drawing.Size(85, 18);
 			this.labelI_e_port.Text = "主管海关";
@@ -653,15 +653,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxI_e_port.CodeList = Renlera.Common.Data.CodeLists.Customs;
 			this.textBoxI_e_port.Comment = "输入主管海关代码(4位)或名称";
 			this.textBoxI_e_port.EnterChangeFocus = true;
-			this.textBoxI_e_port.Location = new System.Drawing.Point(470, 120);
+			this.textBoxI_e_port.Location = new System.Drawing.Point(663, 108);
 			this.textBoxI_e_port.Name = "textBoxI_e_port";
-			this.textBoxI_e_port.Size = new System.Drawing.Size(110, 18);
+			this.textBoxI_e_port.Size = new System.Drawing.Size(107, 18);
 			this.textBoxI_e_port.TabIndex = 47;
 			// 
 			// labelFascicle_type
 			// 
 			this.labelFascicle_type.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFascicle_type.Location = new System.Drawing.Point(579, 120);
+			this.labelFascicle_type.Location = new System.Drawing.Point(0, 126);
 			this.labelFascicle_type.Name = "labelFascicle_type";
 			this.labelFascicle_type.Size = new System.Drawing.Size(85, 18);
 			this.labelFascicle_type.Text = "分册类型";
@@ -673,15 +673,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFascicle_type.CodeList = Renlera.Common.Data.CodeLists.FascicleType;
 			this.textBoxFascicle_type.Comment = "输入分册类型";
 			this.textBoxFascicle_type.EnterChangeFocus = true;
-			this.textBoxFascicle_type.Location = new System.Drawing.Point(663, 120);
+			this.textBoxFascicle_type.Location = new System.Drawing.Point(84, 126);
 			this.textBoxFascicle_type.Name = "textBoxFascicle_type";
-			this.textBoxFascicle_type.Size = new System.Drawing.Size(107, 18);
+			this.textBoxFascicle_type.Size = new System.Drawing.Size(110, 18);
 			this.textBoxFascicle_type.TabIndex = 49;
 			// 
 			// labelLimit_date
 			// 
 			this.labelLimit_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelLimit_date.Location = new System.Drawing.Point(0, 140);
+			this.labelLimit_date.Location = new System.Drawing.Point(193, 126);
 			this.labelLimit_date.Name = "labelLimit_date";
 			this.labelLimit_date.Size = new System.Drawing.Size(85, 18);
 			this.labelLimit_date.Text = "分册期限";
@@ -692,7 +692,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxLimit_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxLimit_date.Comment = "输入分册期限";
 			this.textBoxLimit_date.EnterChangeFocus = true;
-			this.textBoxLimit_date.Location = new System.Drawing.Point(84, 140);
+			this.textBoxLimit_date.Location = new System.Drawing.Point(277, 126);
 			this.textBoxLimit_date.Name = "textBoxLimit_date";
 			this.textBoxLimit_date.Size = new System.Drawing.Size(110, 18);
 			this.textBoxLimit_date.TabIndex = 51;
@@ -700,7 +700,7 @@ namespace Renlera.EMS3.UI.Fas
 			// labelNew_appr_date
 			// 
 			this.labelNew_appr_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelNew_appr_date.Location = new System.Drawing.Point(193, 140);
+			this.labelNew_appr_date.Location = new System.Drawing.Point(386, 126);
 			this.labelNew_appr_date.Name = "labelNew_appr_date";
 			this.labelNew_appr_date.Size = new System.Drawing.Size(85, 18);
 			this.labelNew_appr_date.Text = "审批日期";
@@ -711,7 +711,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxNew_appr_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxNew_appr_date.Comment = "审批日期";
 			this.textBoxNew_appr_date.EnterChangeFocus = true;
-			this.textBoxNew_appr_date.Location = new System.Drawing.Point(277, 140);
+			this.textBoxNew_appr_date.Location = new System.Drawing.Point(470, 126);
 			this.textBoxNew_appr_date.Name = "textBoxNew_appr_date";
 			this.textBoxNew_appr_date.Size = new System.Drawing.Size(110, 18);
 			this.textBoxNew_appr_date.TabIndex = 53;
@@ -719,7 +719,7 @@ namespace Renlera.EMS3.UI.Fas
 			// labelCng_appr_date
 			// 
 			this.labelCng_appr_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelCng_appr_date.Location = new System.Drawing.Point(386, 140);
+			this.labelCng_appr_date.Location = new System.Drawing.Point(579, 126);
 			this.labelCng_appr_date.Name = "labelCng_appr_date";
 			this.labelCng_appr_date.Size = new System.Drawing.Size(85, 18);
 			this.labelCng_appr_date.Text = "核准日期";
@@ -730,15 +730,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxCng_appr_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxCng_appr_date.Comment = "变更核准日期";
 			this.textBoxCng_appr_date.EnterChangeFocus = true;
-			this.textBoxCng_appr_date.Location = new System.Drawing.Point(470, 140);
+			this.textBoxCng_appr_date.Location = new System.Drawing.Point(663, 126);
 			this.textBoxCng_appr_date.Name = "textBoxCng_appr_date";
-			this.textBoxCng_appr_date.Size = new System.Drawing.Size(110, 18);
+			this.textBoxCng_appr_date.Size = new System.Drawing.Size(107, 18);
 			this.textBoxCng_appr_date.TabIndex = 55;
 			// 
 			// labelPrint_date
 			// 
 			this.labelPrint_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelPrint_date.Location = new System.Drawing.Point(579, 140);
+			this.labelPrint_date.Location = new System.Drawing.Point(386, 144);
 			this.labelPrint_date.Name = "labelPrint_date";
 			this.labelPrint_date.Size = new System.Drawing.Size(85, 18);
 			this.labelPrint_date.Text = "打印日期";
@@ -749,15 +749,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxPrint_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxPrint_date.Comment = "输入打印日期";
 			this.textBoxPrint_date.EnterChangeFocus = true;
-			this.textBoxPrint_date.Location = new System.Drawing.Point(663, 140);
+			this.textBoxPrint_date.Location = new System.Drawing.Point(470, 144);
 			this.textBoxPrint_date.Name = "textBoxPrint_date";
-			this.textBoxPrint_date.Size = new System.Drawing.Size(107, 18);
-			this.textBoxPrint_date.TabIndex = 57;
+			this.textBoxPrint_date.Size = new System.Drawing.Size(110, 18);
+			this.textBoxPrint_date.TabIndex = 61;
 			// 
 			// labelFasInput_date
 			// 
 			this.labelFasInput_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFasInput_date.Location = new System.Drawing.Point(0, 160);
+			this.labelFasInput_date.Location = new System.Drawing.Point(0, 144);
 			this.labelFasInput_date.Name = "labelFasInput_date";
 			this.labelFasInput_date.Size = new System.Drawing.Size(85, 18);
 			this.labelFasInput_date.Text = "分册录入日期";
@@ -768,15 +768,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFasInput_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxFasInput_date.Comment = "输入分册录入日期";
 			this.textBoxFasInput_date.EnterChangeFocus = true;
-			this.textBoxFasInput_date.Location = new System.Drawing.Point(84, 160);
+			this.textBoxFasInput_date.Location = new System.Drawing.Point(84, 144);
 			this.textBoxFasInput_date.Name = "textBoxFasInput_date";
 			this.textBoxFasInput_date.Size = new System.Drawing.Size(110, 18);
-			this.textBoxFasInput_date.TabIndex = 59;
+			this.textBoxFasInput_date.TabIndex = 57;
 			// 
 			// labelFasDeclare_date
 			// 
 			this.labelFasDeclare_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFasDeclare_date.Location = new System.Drawing.Point(193, 160);
+			this.labelFasDeclare_date.Location = new System.Drawing.Point(193, 144);
 			this.labelFasDeclare_date.Name = "labelFasDeclare_date";
 			this.labelFasDeclare_date.Size = new System.Drawing.Size(85, 18);
 			this.labelFasDeclare_date.Text = "分册申报日期";
@@ -787,15 +787,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFasDeclare_date.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxFasDeclare_date.Comment = "输入分册申报日期";
 			this.textBoxFasDeclare_date.EnterChangeFocus = true;
-			this.textBoxFasDeclare_date.Location = new System.Drawing.Point(277, 160);
+			this.textBoxFasDeclare_date.Location = new System.Drawing.Point(277, 144);
 			this.textBoxFasDeclare_date.Name = "textBoxFasDeclare_date";
 			this.textBoxFasDeclare_date.Size = new System.Drawing.Size(110, 18);
-			this.textBoxFasDeclare_date.TabIndex = 61;
+			this.textBoxFasDeclare_date.TabIndex = 59;
 			// 
 			// labelFasImg_items
 			// 
 			this.labelFasImg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFasImg_items.Location = new System.Drawing.Point(386, 160);
+			this.labelFasImg_items.Location = new System.Drawing.Point(579, 144);
 			this.labelFasImg_items.Name = "labelFasImg_items";
 			this.labelFasImg_items.Size = new System.Drawing.Size(85, 18);
 			this.labelFasImg_items.Text = "料件项数";
@@ -806,15 +806,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFasImg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxFasImg_items.Comment = "分册料件项数";
 			this.textBoxFasImg_items.EnterChangeFocus = true;
-			this.textBoxFasImg_items.Location = new System.Drawing.Point(470, 160);
+			this.textBoxFasImg_items.Location = new System.Drawing.Point(663, 144);
 			this.textBoxFasImg_items.Name = "textBoxFasImg_items";
-			this.textBoxFasImg_items.Size = new System.Drawing.Size(110, 18);
+			this.textBoxFasImg_items.Size = new System.Drawing.Size(107, 18);
 			this.textBoxFasImg_items.TabIndex = 63;
 			// 
 			// labelFasExg_items
 			// 
 			this.labelFasExg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelFasExg_items.Location = new System.Drawing.Point(579, 160);
+			this.labelFasExg_items.Location = new System.Drawing.Point(0, 162);
 			this.labelFasExg_items.Name = "labelFasExg_items";
 			this.labelFasExg_items.Size = new System.Drawing.Size(85, 18);
 			this.labelFasExg_items.Text = "成品项数";
@@ -825,15 +825,15 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxFasExg_items.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxFasExg_items.Comment = "分册成品项数";
 			this.textBoxFasExg_items.EnterChangeFocus = true;
-			this.textBoxFasExg_items.Location = new System.Drawing.Point(663, 160);
+			this.textBoxFasExg_items.Location = new System.Drawing.Point(84, 162);
 			this.textBoxFasExg_items.Name = "textBoxFasExg_items";
-			this.textBoxFasExg_items.Size = new System.Drawing.Size(107, 18);
+			this.textBoxFasExg_items.Size = new System.Drawing.Size(110, 18);
 			this.textBoxFasExg_items.TabIndex = 65;
 			// 
 			// labelNote_amount
 			// 
 			this.labelNote_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelNote_amount.Location = new System.Drawing.Point(0, 180);
+			this.labelNote_amount.Location = new System.Drawing.Point(193, 162);
 			this.labelNote_amount.Name = "labelNote_amount";
 			this.labelNote_amount.Size = new System.Drawing.Size(85, 18);
 			this.labelNote_amount.Text = "备注金额";
@@ -844,7 +844,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxNote_amount.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxNote_amount.Comment = "输入备注金额";
 			this.textBoxNote_amount.EnterChangeFocus = true;
-			this.textBoxNote_amount.Location = new System.Drawing.Point(84, 180);
+			this.textBoxNote_amount.Location = new System.Drawing.Point(277, 162);
 			this.textBoxNote_amount.Name = "textBoxNote_amount";
 			this.textBoxNote_amount.Size = new System.Drawing.Size(110, 18);
 			this.textBoxNote_amount.TabIndex = 67;
@@ -852,7 +852,7 @@ namespace Renlera.EMS3.UI.Fas
 			// labelNote_qty
 			// 
 			this.labelNote_qty.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelNote_qty.Location = new System.Drawing.Point(193, 180);
+			this.labelNote_qty.Location = new System.Drawing.Point(386, 162);
 			this.labelNote_qty.Name = "labelNote_qty";
 			this.labelNote_qty.Size = new System.Drawing.Size(85, 18);
 			this.labelNote_qty.Text = "正本数量";
@@ -863,7 +863,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxNote_qty.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxNote_qty.Comment = "输入正本数量";
 			this.textBoxNote_qty.EnterChangeFocus = true;
-			this.textBoxNote_qty.Location = new System.Drawing.Point(277, 180);
+			this.textBoxNote_qty.Location = new System.Drawing.Point(470, 162);
 			this.textBoxNote_qty.Name = "textBoxNote_qty";
 			this.textBoxNote_qty.Size = new System.Drawing.Size(110, 18);
 			this.textBoxNote_qty.TabIndex = 69;
@@ -871,7 +871,7 @@ namespace Renlera.EMS3.UI.Fas
 			// labelNote
 			// 
 			this.labelNote.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.labelNote.Location = new System.Drawing.Point(386, 180);
+			this.labelNote.Location = new System.Drawing.Point(0, 180);
 			this.labelNote.Name = "labelNote";
 			this.labelNote.Size = new System.Drawing.Size(85, 18);
 			this.labelNote.Text = "备注";
@@ -882,9 +882,9 @@ namespace Renlera.EMS3.UI.Fas
 			this.textBoxNote.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.textBoxNote.Comment = "输入需填写的表格内项目未尽事宜";
 			this.textBoxNote.EnterChangeFocus = true;
-			this.textBoxNote.Location = new System.Drawing.Point(470, 180);
+			this.textBoxNote.Location = new System.Drawing.Point(84, 180);
 			this.textBoxNote.Name = "textBoxNote";
-			this.textBoxNote.Size = new System.Drawing.Size(300, 18);
+			this.textBoxNote.Size = new System.Drawing.Size(686, 18);
 			this.textBoxNote.TabIndex = 71;
 			// 
 			// Ems3FasHd
