@@ -55,6 +55,7 @@ namespace Renlera.EMS3.Comm
 			this.textBoxReport.Name = "textBoxReport";
 			this.textBoxReport.ReadOnly = true;
 			this.textBoxReport.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+			this.textBoxReport.TabStop = false;
 			this.textBoxReport.Size = new System.Drawing.Size(770, 450);
 			this.textBoxReport.WordWrap = false;
 			// 
