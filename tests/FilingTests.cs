@@ -126,6 +126,9 @@ namespace Ems3Fas.Tests
 				Assert.Equal("2", Db("SELECT FASIMG_ITEMS FROM PRE_EMS3_FAS_HEAD").Rows[0][0]);
 				Assert.Empty(Messages);
 
+				Type(Im.textBoxG_no, "");
+				Press(Im.textBoxG_no, '\r');
+				Assert.Empty(Messages);
 				Type(Im.textBoxG_no, "9");
 				Press(Im.textBoxG_no, '\r');
 				Type(Ex.textBoxG_no, "9");
