@@ -300,7 +300,11 @@ namespace Renlera.Common
 			}
 			string outbox = Setting("Ems3Outbox");
 			Directory.CreateDirectory(outbox);
-			string file = Path.Combine(outbox, mqType + "_" + info["COP_EMS_NO"] + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml");
+			// 企业内部编号中不能用于文件名的字符 (如 /) 换为 _, 报文留在报文目录中
+			string name = mqType + "_" + info["COP_EMS_NO"] + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
+			foreach (char c in Path.GetInvalidFileNameChars())
+				name = name.Replace(c, '_');
+			string file = Path.Combine(outbox, name);
 			message.WriteXml(file);
 			return file;
 		}

@@ -81,7 +81,25 @@ namespace Ems3Fas.Tests
 				Assert.Equal("2", Mark("IMG", 2));
 				Assert.Equal("3", Mark("IMG", 3));
 				Assert.Equal("3", Mark("EXG", 2));
+				Assert.Equal("3", Db("SELECT FASIMG_ITEMS FROM PRE_EMS3_FAS_HEAD").Rows[0][0]);
+				Assert.Equal("2", Db("SELECT FASEXG_ITEMS FROM PRE_EMS3_FAS_HEAD").Rows[0][0]);
 				Assert.Empty(Messages);
+			});
+		}
+
+		[Fact]
+		public void QueryHandOffThenModifyStartsTheChange()
+		{
+			Open("Ems3FasBgInput", "3", "12", "FAS-4403940001-001", "E53010000001", "4403940001", "Cur");
+			Ui(() =>
+			{
+				Assert.Equal(new[] { "1", "2" }, ListColumn(Im, 1));
+				Ctrl(Keys.R);
+				Assert.Equal("帐册分册变更修改", screen.Title);
+				Assert.Empty(ListColumn(Im, 1));
+				ChangeItem(Im, "1", null, "6000");
+				Assert.Equal("1", Mark("IMG", 1));
+				Assert.Equal(new[] { "修改" }, ListColumn(Im, 6));
 			});
 		}
 

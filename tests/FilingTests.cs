@@ -172,6 +172,13 @@ namespace Ems3Fas.Tests
 			{
 				NewFascicle();
 				Hd.textBoxNote.Focus();
+				Answer = DialogResult.No;
+				Ctrl(Keys.D);
+				Assert.Equal(CopEmsNo, Hd.textBoxCop_ems_no.Text);
+				Assert.Equal(new[] { "1", "2" }, ListColumn(Im, 1));
+				Assert.Equal(1, Db("SELECT * FROM PRE_EMS3_FAS_HEAD").Rows.Count);
+
+				Answer = DialogResult.Yes;
 				Ctrl(Keys.D);
 				Assert.Equal(0, Db("SELECT * FROM PRE_EMS3_FAS_HEAD").Rows.Count);
 				Assert.Equal(0, Db("SELECT * FROM PRE_EMS3_FAS_IMG").Rows.Count);
@@ -230,6 +237,14 @@ namespace Ems3Fas.Tests
 				Assert.NotEqual("", Db("SELECT DECLARE_DATE FROM PRE_EMS3_FAS_HEAD").Rows[0][0]);
 				Assert.Equal("FAS-4403940001-", Hd.textBoxCop_ems_no.Text);
 				Assert.False(screen.toolBarButtonDcl.Enabled);
+
+				// 企业内部编号含 / 时报文仍写入报文目录
+				Type(Hd.textBoxCop_ems_no, "FAS-4403940001/003");
+				Press(Hd.textBoxEms_no, '\r');
+				Type(Hd.textBoxI_e_port, "5301");
+				Press(Hd.textBoxNote, '\r');
+				Ctrl(Keys.A);
+				Assert.Contains(Outbox(), file => Path.GetFileName(file).StartsWith("EMS214_FAS-4403940001_003_"));
 			});
 		}
 

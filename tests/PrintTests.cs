@@ -7,10 +7,12 @@ namespace Ems3Fas.Tests
 	/// <summary>打印: 报表 CN_FAS3</summary>
 	public class PrintTests : FasTestBase
 	{
-		[Fact]
-		public void PrintShowsTheFascicleReport()
+		[Theory]
+		[InlineData("Ems3FasInput", "2")]
+		[InlineData("Ems3FasBgInput", "3")]
+		public void PrintShowsTheFascicleReport(string className, string fasType)
 		{
-			Open("Ems3FasInput", "2", "12", "FAS-4403940001-001", "E53010000001", "4403940001", "Cur");
+			Open(className, fasType, "12", "FAS-4403940001-001", "E53010000001", "4403940001", "Cur");
 			string[] report = null;
 			Ui(() =>
 			{
@@ -26,6 +28,7 @@ namespace Ems3Fas.Tests
 				};
 				Ctrl(Keys.P);
 			});
+			Assert.Equal("帐册分册(审批通过)", report[0]);
 			Assert.Contains("企业内部编号: FAS-4403940001-001    帐册号: E53010000001    分册号: F5301000001", report);
 			Assert.Contains(report, line => line.StartsWith("主管海关: 皇岗海关"));
 			Assert.Contains("1 | 8542319000 | 集成电路/MCU 32位 | 5000 | 个", report);

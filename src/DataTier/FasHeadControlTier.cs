@@ -372,6 +372,7 @@ namespace Renlera.EMS3.ControlTier.Fas
 			viewObj.textBoxInput_er.Text = vDataRow["Input_er"].ToString();//录入人
 
 			viewObj.textBoxNote.Text = vDataRow["Note"].ToString();//备注
+			(baseControl as Ems3FasInput).tmpTable = (baseControl as Ems3FasInput).tableName;//打印所用的表与显示的数据相同
 		}//end of FillHead
 
 		/// <summary>

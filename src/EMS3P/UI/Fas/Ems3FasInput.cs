@@ -507,9 +507,11 @@ namespace Renlera.EMS3.UI.Fas
 				switch(this.iFasFocus)
 				{
 					case 41:
-						cms.Delete(41, this);
-						this.iFasType = 1;
-						this.Init();
+						if(cms.Delete(41, this))
+						{
+							this.iFasType = 1;
+							this.Init();
+						}
 						break;
 					case 42:
 						if(cms.Delete(42, this))

@@ -177,11 +177,17 @@ namespace Renlera.EMS3.UI.Fas
                             break;
 
                         case 0x2a:
-                            proxy.BgInsert(0x2a, this);
+                            if (proxy.BgInsert(0x2a, this))
+                            {
+                                proxy.BgUpdateHead(0x29, this);
+                            }
                             break;
 
                         case 0x2b:
-                            proxy.BgInsert(0x2b, this);
+                            if (proxy.BgInsert(0x2b, this))
+                            {
+                                proxy.BgUpdateHead(0x29, this);
+                            }
                             break;
                     }
                 }
@@ -275,7 +281,9 @@ namespace Renlera.EMS3.UI.Fas
                         {
                             base.Title = "帐册分册变更修改";
                             this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
+                            proxy.ListInit(0x2a, this);
                             proxy.FillSeqNo(0x2a, this);
+                            proxy.ListInit(0x2b, this);
                             proxy.FillSeqNo(0x2b, this);
                             base.isSearch = false;
                         }
@@ -283,7 +291,9 @@ namespace Renlera.EMS3.UI.Fas
                         {
                             base.Title = "帐册分册变更修改";
                             this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
+                            proxy.ListInit(0x2a, this);
                             proxy.FillSeqNo(0x2a, this);
+                            proxy.ListInit(0x2b, this);
                             proxy.FillSeqNo(0x2b, this);
                             base.isSearch = false;
                         }
