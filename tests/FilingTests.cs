@@ -265,6 +265,18 @@ namespace Ems3Fas.Tests
 				Assert.Equal(new[] { "1" }, ListColumn(Ex, 1));
 				main.Dispose();
 			});
+			// 该分册有未申报的变更时, 修改读取申请表的表体
+			Open("Ems3FasBgInput");
+			Ui(() => { Type(Hd.textBoxFascicle_no, "F5301000001"); Press(Hd.textBoxFascicle_no, '\r'); main.Dispose(); });
+			Open("Ems3FasInput", "2", "12", "FAS-4403940001-001", "E53010000001", "4403940001", "Cur");
+			Ui(() =>
+			{
+				Ctrl(Keys.R);
+				Assert.Empty(ListColumn(Im, 1));
+				AddItem(Im, "1", "6000");
+				Assert.Equal("1", Db("SELECT MODIFY_MARK FROM PRE_EMS3_FAS_IMG WHERE G_NO = 1").Rows[0][0]);
+				main.Dispose();
+			});
 			Open("Ems3FasInput");
 			Ui(() => { NewFascicle(); main.Dispose(); });
 			Open("Ems3FasInput", "2", "12", CopEmsNo, "E53010000001", "4403940001", "Pre");

@@ -580,7 +580,9 @@ namespace Renlera.EMS3.UI.Fas
 					this.ems3FasHdMain.textBoxTrade_code.Text = Parameter[4].ToString();
 					if(cms.ModKeyPress(41, this))
 					{
+						cms.ListInit(42, this);
 						cms.FillSeqNo(42, this);
+						cms.ListInit(43, this);
 						cms.FillSeqNo(43, this);
 						this.isSearch = false;
 					}
