@@ -151,6 +151,13 @@ namespace Ems3Fas.Tests
 				Assert.Equal(new[] { "确认要删除数据" }, Messages);
 				Assert.Equal(new[] { "1", "3" }, ListColumn(Im, 1));
 				Assert.Equal("2", Hd.textBoxFasImg_items.Text);
+				// 序号为空时删除不做任何处理
+				Type(Im.textBoxG_no, "");
+				Ctrl(Keys.D);
+				Type(Ex.textBoxG_no, "");
+				Ctrl(Keys.D);
+				Assert.Equal(new[] { "1", "3" }, ListColumn(Im, 1));
+				Assert.Equal(new[] { "1" }, ListColumn(Ex, 1));
 
 				Select(Im, "1");
 				Assert.Same(screen.contextMenu1, Im.listViewIm.baseListView1.ContextMenu);

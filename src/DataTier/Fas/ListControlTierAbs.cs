@@ -87,16 +87,7 @@ namespace Renlera.EMS3.ClnComm
 		public override bool BaKeyPress(int Ems3Type, BaseUserControl baseControl)
 		{
 			IDataEntity listEntity = GetListEntity(baseControl);
-			bool isValid;
-			try
-			{
-				isValid = IsValidNo(listEntity);
-			}
-			catch (EvaluateException)
-			{
-				return false;	// 序号为空或不是整数时不处理
-			}
-			if (isValid)
+			if (IsValidNo(listEntity))
 			{
 				FillTextBox(GetDataArray(listEntity), baseControl);
 				SetModifyMod(baseControl);

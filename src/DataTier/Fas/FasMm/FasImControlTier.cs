@@ -405,7 +405,15 @@ namespace Renlera.EMS3.ControlTier.Fas
             string strSelect = "G_No = '" + hd.G_no + "'";
             if (dataTableIm != null)
             {
-                DataRow[] arrSelect = dataTableIm.Select(strSelect);
+                DataRow[] arrSelect;
+                try
+                {
+                    arrSelect = dataTableIm.Select(strSelect);
+                }
+                catch (EvaluateException)
+                {
+                    return false;   // 序号为空或不是整数
+                }
 
                 if (arrSelect.Length == 1)
                 {

@@ -407,7 +407,15 @@ namespace Renlera.EMS3.ControlTier.Fas
 			string uniqColumn="G_No = '"+rowEntity.G_no+"'";
 			if( dataTableEx !=null)
 			{
-				DataRow[] dataRows=dataTableEx.Select(uniqColumn);
+				DataRow[] dataRows;
+				try
+				{
+					dataRows=dataTableEx.Select(uniqColumn);
+				}
+				catch(EvaluateException)
+				{
+					return false;	//序号为空或不是整数
+				}
 				if(dataRows.Length== 1)
 				{
 					object[] arrayObject=dataRows[0].ItemArray;
