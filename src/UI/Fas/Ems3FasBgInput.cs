@@ -37,9 +37,9 @@ namespace Renlera.EMS3.UI.Fas
             base.iFasType = 3;
             this.SetCarInfo();
             Ems3Proxy proxy = new Ems3Proxy();
-            proxy.ClearHead(0x29, this);
-            proxy.BgListInit(0x2a, this);
-            proxy.BgListInit(0x2b, this);
+            proxy.ClearHead(41, this);
+            proxy.BgListInit(42, this);
+            proxy.BgListInit(43, this);
             Ems3ClnComm.Switch_Control(this.ems3FasHdMain.textBoxTrade_code, false);
             Ems3ClnComm.Switch_Control(this.ems3FasHdMain.textBoxFascicle_no, false);
             Ems3ClnComm.Switch_Control(this.ems3FasHdMain.textBoxTrade_name, false);
@@ -75,24 +75,24 @@ namespace Renlera.EMS3.UI.Fas
             base.isSearch = false;
         }
 
-        public override void Init(params object[] Parameter)
+        public override void Init(object[] Parameter)
         {
             this.Init();
             if (Parameter != null)
             {
                 if (Parameter.Length > 0)
                 {
-                    int num = Convert.ToInt32(Parameter[0].ToString());
-                    int num2 = Convert.ToInt32(Parameter[1].ToString());
+                    int iFasType = Convert.ToInt32(Parameter[0].ToString());
+                    int iFasFocus = Convert.ToInt32(Parameter[1].ToString());
                     this.ems3FasHdMain.textBoxCop_ems_no.Text = Parameter[2].ToString();
                     this.ems3FasHdMain.textBoxEms_no.Text = Parameter[3].ToString();
                     this.ems3FasHdMain.textBoxTrade_code.Text = Parameter[4].ToString();
                     base.tableName = Parameter[5].ToString();
                     Ems3Proxy proxy = new Ems3Proxy();
-                    if (proxy.SearchDate(0x29, this))
+                    if (proxy.SearchDate(41, this))
                     {
                         base.Title = "帐册分册查询数据";
-                        if (num2 == 12)
+                        if (iFasFocus == 12)
                         {
                             base.isSearch = true;
                             base.Parameter = Parameter;
@@ -100,8 +100,8 @@ namespace Renlera.EMS3.UI.Fas
                         }
                         this.IsEnablePrintButton();
                     }
-                    proxy.ListInit(0x2a, this);
-                    proxy.ListInit(0x2b, this);
+                    proxy.ListInit(42, this);
+                    proxy.ListInit(43, this);
                     base.tableName = "Pre";
                 }
             }
@@ -109,52 +109,52 @@ namespace Renlera.EMS3.UI.Fas
 
         public override void FasKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (((e.KeyChar == '\r') && !((scTextBox) sender).ReadOnly) && ((this.ems3FasHdMain.textBoxFascicle_no.Text != "") || ((this.ems3FasHdMain.textBoxCop_ems_no.Text != "") && (this.ems3FasHdMain.textBoxEms_no.Text != ""))))
+            if (((e.KeyChar == (char)Ems3Keys.Enter) && !((scTextBox) sender).ReadOnly) && ((this.ems3FasHdMain.textBoxFascicle_no.Text != "") || ((this.ems3FasHdMain.textBoxCop_ems_no.Text != "") && (this.ems3FasHdMain.textBoxEms_no.Text != ""))))
             {
                 Ems3Proxy proxy = new Ems3Proxy();
                 switch (base.iFasType)
                 {
                     case 3:
-                        if (base.iFasFocus == 0x29)
+                        if (base.iFasFocus == 41)
                         {
-                            if (proxy.BgKeyPress(0x29, this))
+                            if (proxy.BgKeyPress(41, this))
                             {
                                 this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
-                                proxy.ListInit(0x2a, this);
-                                proxy.FillSeqNo(0x2a, this);
-                                proxy.ListInit(0x2b, this);
-                                proxy.FillSeqNo(0x2b, this);
+                                proxy.ListInit(42, this);
+                                proxy.FillSeqNo(42, this);
+                                proxy.ListInit(43, this);
+                                proxy.FillSeqNo(43, this);
                             }
                         }
-                        else if (base.iFasFocus == 0x2a)
+                        else if (base.iFasFocus == 42)
                         {
-                            proxy.BgKeyPress(0x2a, this);
+                            proxy.BgKeyPress(42, this);
                         }
-                        else if (base.iFasFocus == 0x2b)
+                        else if (base.iFasFocus == 43)
                         {
-                            proxy.BgKeyPress(0x2b, this);
+                            proxy.BgKeyPress(43, this);
                         }
                         break;
 
                     case 4:
-                        if (base.iFasFocus == 0x29)
+                        if (base.iFasFocus == 41)
                         {
-                            if (proxy.BgModKeyPress(0x29, this))
+                            if (proxy.BgModKeyPress(41, this))
                             {
                                 this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
-                                proxy.ListInit(0x2a, this);
-                                proxy.FillSeqNo(0x2a, this);
-                                proxy.ListInit(0x2b, this);
-                                proxy.FillSeqNo(0x2b, this);
+                                proxy.ListInit(42, this);
+                                proxy.FillSeqNo(42, this);
+                                proxy.ListInit(43, this);
+                                proxy.FillSeqNo(43, this);
                             }
                         }
-                        else if (base.iFasFocus == 0x2a)
+                        else if (base.iFasFocus == 42)
                         {
-                            proxy.BgKeyPress(0x2a, this);
+                            proxy.BgKeyPress(42, this);
                         }
-                        else if (base.iFasFocus == 0x2b)
+                        else if (base.iFasFocus == 43)
                         {
-                            proxy.BgKeyPress(0x2b, this);
+                            proxy.BgKeyPress(43, this);
                         }
                         break;
                 }
@@ -172,21 +172,21 @@ namespace Renlera.EMS3.UI.Fas
                 {
                     switch (base.iFasFocus)
                     {
-                        case 0x29:
-                            proxy.BgInsert(0x29, this);
+                        case 41:
+                            proxy.BgInsert(41, this);
                             break;
 
-                        case 0x2a:
-                            if (proxy.BgInsert(0x2a, this))
+                        case 42:
+                            if (proxy.BgInsert(42, this))
                             {
-                                proxy.BgUpdateHead(0x29, this);
+                                proxy.BgUpdateHead(41, this);
                             }
                             break;
 
-                        case 0x2b:
-                            if (proxy.BgInsert(0x2b, this))
+                        case 43:
+                            if (proxy.BgInsert(43, this))
                             {
-                                proxy.BgUpdateHead(0x29, this);
+                                proxy.BgUpdateHead(41, this);
                             }
                             break;
                     }
@@ -195,27 +195,27 @@ namespace Renlera.EMS3.UI.Fas
                 {
                     switch (base.iFasFocus)
                     {
-                        case 0x29:
-                            proxy.BgUpdate(0x29, this);
+                        case 41:
+                            proxy.BgUpdate(41, this);
                             return;
 
-                        case 0x2a:
-                            if (proxy.BgInsert(0x2a, this))
+                        case 42:
+                            if (proxy.BgInsert(42, this))
                             {
-                                proxy.BgUpdateHead(0x29, this);
+                                proxy.BgUpdateHead(41, this);
                                 this.ems3FasImMain.textBoxG_no.Focus();
                             }
                             return;
 
-                        case 0x2b:
+                        case 43:
                             break;
 
                         default:
                             return;
                     }
-                    if (proxy.BgInsert(0x2b, this))
+                    if (proxy.BgInsert(43, this))
                     {
-                        proxy.BgUpdateHead(0x29, this);
+                        proxy.BgUpdateHead(41, this);
                         this.ems3FasExMain.textBoxG_no.Focus();
                     }
                 }
@@ -229,32 +229,32 @@ namespace Renlera.EMS3.UI.Fas
                 Ems3Proxy proxy = new Ems3Proxy();
                 switch (base.iFasFocus)
                 {
-                    case 0x29:
+                    case 41:
                         if (base.iFasType == 3)
                         {
-                            if (proxy.BgDelete(0x29, this))
+                            if (proxy.BgDelete(41, this))
                             {
                                 this.Init();
                             }
                         }
-                        else if ((base.iFasType == 4) && proxy.BgModDelete(0x29, this))
+                        else if ((base.iFasType == 4) && proxy.BgModDelete(41, this))
                         {
                             this.Init();
                         }
                         break;
 
-                    case 0x2a:
-                        if (proxy.BgDelete(0x2a, this))
+                    case 42:
+                        if (proxy.BgDelete(42, this))
                         {
-                            proxy.BgUpdateHead(0x29, this);
+                            proxy.BgUpdateHead(41, this);
                             this.ems3FasImMain.textBoxG_no.Focus();
                         }
                         break;
 
-                    case 0x2b:
-                        if (proxy.BgDelete(0x2b, this))
+                    case 43:
+                        if (proxy.BgDelete(43, this))
                         {
-                            proxy.BgUpdateHead(0x29, this);
+                            proxy.BgUpdateHead(41, this);
                             this.ems3FasExMain.textBoxG_no.Focus();
                         }
                         break;
@@ -271,30 +271,30 @@ namespace Renlera.EMS3.UI.Fas
                 {
                     if (base.Parameter.Length > 0)
                     {
-                        int num = Convert.ToInt32(base.Parameter[0].ToString());
-                        int num2 = Convert.ToInt32(base.Parameter[1].ToString());
+                        int iFasType = Convert.ToInt32(base.Parameter[0].ToString());
+                        int iFasFocus = Convert.ToInt32(base.Parameter[1].ToString());
                         this.ems3FasHdMain.textBoxCop_ems_no.Text = base.Parameter[2].ToString();
                         this.ems3FasHdMain.textBoxEms_no.Text = base.Parameter[3].ToString();
                         this.ems3FasHdMain.textBoxTrade_code.Text = base.Parameter[4].ToString();
                         this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
-                        if ((num == 3) && proxy.BgKeyPress(0x29, this))
+                        if ((iFasType == 3) && proxy.BgKeyPress(41, this))
                         {
                             base.Title = "帐册分册变更修改";
                             this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
-                            proxy.ListInit(0x2a, this);
-                            proxy.FillSeqNo(0x2a, this);
-                            proxy.ListInit(0x2b, this);
-                            proxy.FillSeqNo(0x2b, this);
+                            proxy.ListInit(42, this);
+                            proxy.FillSeqNo(42, this);
+                            proxy.ListInit(43, this);
+                            proxy.FillSeqNo(43, this);
                             base.isSearch = false;
                         }
-                        if ((num == 4) && proxy.BgModKeyPress(0x29, this))
+                        if ((iFasType == 4) && proxy.BgModKeyPress(41, this))
                         {
                             base.Title = "帐册分册变更修改";
                             this.ems3FasHdMain.textBoxDeclare_type.Code = "2";
-                            proxy.ListInit(0x2a, this);
-                            proxy.FillSeqNo(0x2a, this);
-                            proxy.ListInit(0x2b, this);
-                            proxy.FillSeqNo(0x2b, this);
+                            proxy.ListInit(42, this);
+                            proxy.FillSeqNo(42, this);
+                            proxy.ListInit(43, this);
+                            proxy.FillSeqNo(43, this);
                             base.isSearch = false;
                         }
                     }
@@ -316,7 +316,7 @@ namespace Renlera.EMS3.UI.Fas
             if (base.toolBarButtonDcl.Enabled && (MessageBox.Show("是否要生成报文？", "提示：", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.No))
             {
                 Ems3Proxy proxy = new Ems3Proxy();
-                if (proxy.BgMakeMessage(0x29, this))
+                if (proxy.BgMakeMessage(41, this))
                 {
                     this.Init();
                 }
@@ -330,12 +330,12 @@ namespace Renlera.EMS3.UI.Fas
                 Ems3Proxy proxy = new Ems3Proxy();
                 switch (base.iFasFocus)
                 {
-                    case 0x2a:
-                        proxy.BgMakeMessage(0x2a, this);
+                    case 42:
+                        proxy.BgMakeMessage(42, this);
                         break;
 
-                    case 0x2b:
-                        proxy.BgMakeMessage(0x2b, this);
+                    case 43:
+                        proxy.BgMakeMessage(43, this);
                         break;
                 }
             }
@@ -348,12 +348,12 @@ namespace Renlera.EMS3.UI.Fas
                 Ems3Proxy proxy = new Ems3Proxy();
                 switch (base.iFasFocus)
                 {
-                    case 0x2a:
-                        proxy.BgMakeMessage(0x2a, this, strFlag);
+                    case 42:
+                        proxy.BgMakeMessage(42, this, strFlag);
                         break;
 
-                    case 0x2b:
-                        proxy.BgMakeMessage(0x2b, this, strFlag);
+                    case 43:
+                        proxy.BgMakeMessage(43, this, strFlag);
                         break;
                 }
             }
