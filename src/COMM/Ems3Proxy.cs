@@ -161,7 +161,7 @@ namespace Renlera.EMS3.COMM
 			InitInstance(Ems3Type); // 1. Instance의 생성
 			return controlTier.ShowCopyData(Ems3Type,baseControl);
 		}
-		public bool SearchDate(int Ems3Type,BaseUserControl baseControl)
+		public bool SearchData(int Ems3Type,BaseUserControl baseControl)
 		{
 			InitInstance(Ems3Type); // 1. Instance의 생성
 			return controlTier.SearchData(Ems3Type,baseControl);

@@ -35,7 +35,7 @@ namespace Renlera.EMS3.UI.Fas
         {
             base.Title = "帐册分册变更申请";
             base.iFasType = 3;
-            this.SetCarInfo();
+            this.SetCardInfo();
             Ems3Proxy proxy = new Ems3Proxy();
             proxy.ClearHead(41, this);
             proxy.BgListInit(42, this);
@@ -71,7 +71,7 @@ namespace Renlera.EMS3.UI.Fas
             Ems3ClnComm.Switch_Control(this.ems3FasHdMain.textBoxFascicle_no, true);
             this.ShowPopMenu();
             this.IsEnablePrintButton();
-            this.SetTfSpecia();
+            this.SetTfSpecial();
             base.isSearch = false;
         }
 
@@ -89,7 +89,7 @@ namespace Renlera.EMS3.UI.Fas
                     this.ems3FasHdMain.textBoxTrade_code.Text = Parameter[4].ToString();
                     base.tableName = Parameter[5].ToString();
                     Ems3Proxy proxy = new Ems3Proxy();
-                    if (proxy.SearchDate(41, this))
+                    if (proxy.SearchData(41, this))
                     {
                         base.Title = "帐册分册查询数据";
                         if (iFasFocus == 12)

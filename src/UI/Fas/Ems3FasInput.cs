@@ -214,7 +214,7 @@ namespace Renlera.EMS3.UI.Fas
 		{
 			this.Title = "帐册分册备案申请";
 			this.iFasType = 1;
-			this.SetCarInfo();
+			this.SetCardInfo();
 			Ems3Proxy cms = new Ems3Proxy();
 			cms.Init(41, this);
 			cms.Init(42, this);
@@ -251,7 +251,7 @@ namespace Renlera.EMS3.UI.Fas
 			this.ems3FasHdMain.textBoxDeclare_type.Code = "1";
 			this.IsEnablePrintButton();
 
-			this.SetTfSpecia();
+			this.SetTfSpecial();
 
 			this.isSearch = false;
 		}
@@ -273,7 +273,7 @@ namespace Renlera.EMS3.UI.Fas
 					tableName = Parameter[5].ToString();
 					tmpTable = tableName;
 					Ems3Proxy cms = new Ems3Proxy();
-					if (cms.SearchDate(41, this))
+					if (cms.SearchData(41, this))
 					{
 						this.Title = "帐册分册查询数据";
 						if (iFasFocus == 12)
@@ -567,7 +567,7 @@ namespace Renlera.EMS3.UI.Fas
 					cms.Init(43, this);
 				}
 				this.iFasType = 2;
-				this.SetTfSpecia();
+				this.SetTfSpecial();
 				this.Title = "帐册分册备案修改";
 				if(this.isSearch && this.Parameter.Length > 0)
 				{
@@ -726,11 +726,11 @@ namespace Renlera.EMS3.UI.Fas
 			}
 		}
 
-		public virtual void SetTfSpecia()
+		public virtual void SetTfSpecial()
 		{
 		}
 
-		public virtual void SetCarInfo()
+		public virtual void SetCardInfo()
 		{
 			try
 			{

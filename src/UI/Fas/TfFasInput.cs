@@ -78,7 +78,7 @@ namespace Renlera.EMS3.UI.Fas
 				}
 			}
 		}
-		public override void SetTfSpecia()
+		public override void SetTfSpecial()
 		{
 			this.Controls.Remove( this.ems3FasExMain );
 		}
