@@ -111,14 +111,14 @@ namespace Renlera.EMS3.ControlTier.Fas
 		{
 			Ems3FasEx ems3FasList=((Ems3FasInput)baseControl).ems3FasExMain;
 			Ems3ClnComm.Switch_Control(ems3FasList.textBoxCop_g_no,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxCode_t_s,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxG_name,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxG_model,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxUnit,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxCurr,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxDec_price,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxDuty_mode,false);
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxAmount,false);			
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxCode_t_s,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxG_name,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxG_model,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxUnit,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxCurr,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxDec_price,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxDuty_mode,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxAmount,false);
 		}
         private void SetEntNoSave(BaseUserControl baseControl, Boolean flag )
         {
@@ -187,7 +187,7 @@ namespace Renlera.EMS3.ControlTier.Fas
 			{
 				Instance(baseControl);
 				ems3FasList.textBoxModify_mark.Code="3";
-				Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxModify_mark,false);
+				Ems3ClnComm.Switch_Control(ems3FasList.textBoxModify_mark,false);
 			
 			}
 			catch(Exception e)
@@ -343,7 +343,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 			DataRow[] dataRows = dataTableEx.Select(uniqColumn);
 			if (dataRows.Length == 1)
 			{
-				object[] arrayObject = dataRows[0].ItemArray;
 				FillTextBox(dataRows[0], baseControl);
 				SetEntNoRead(baseControl);
                 if (((Ems3FasInput)baseControl).iOperType == 4 && dataRows[0]["Modify_mark"].ToString() != "3")//审批状态不是新增时
@@ -391,7 +390,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 			DataRow[] dataRows=dataTableEx.Select(uniqColumn);
 			if(dataRows.Length== 1)
 			{
-				object[] arrayObject=dataRows[0].ItemArray;
 				return dataRows[0];	
 			}
 			else
@@ -418,7 +416,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 				}
 				if(dataRows.Length== 1)
 				{
-					object[] arrayObject=dataRows[0].ItemArray;
 					return true;	
 				}
 				else
@@ -455,7 +452,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 		protected override void FillListView(DataTable dataTable,BaseUserControl baseControl)
 		{
 			Instance(baseControl);
-			int itemCount=0;
 
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
@@ -474,11 +470,8 @@ namespace Renlera.EMS3.ControlTier.Fas
 														 ,dataRow[11].ToString()
 													 
 				});
-				
-				if(dataRow[1].ToString()!="0")itemCount++;
 			}
 
-			itemCount=0;
 			dtShow.Rows.Clear();
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
@@ -492,9 +485,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 														 ,CodeListSet.CLS.Code2Value("Unit",dataRow["Unit"].ToString())
 														 ,CodeListSet.CLS.Code2Value("Ems3ModifyMark",dataRow[1].ToString())
 					});
-
-
-					itemCount++;
 				}			
 			}
 			ems3FasList.listViewIm.DataSource=dtShow;
@@ -513,7 +503,7 @@ namespace Renlera.EMS3.ControlTier.Fas
 		{
 			Instance(baseControl);
 			ems3FasList.textBoxModify_mark.Code="3";
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxModify_mark,false);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxModify_mark,false);
 			if(!ems3FasList.textBoxG_no.Text.Equals(""))
 			{
 				Instance(baseControl);
@@ -559,7 +549,7 @@ namespace Renlera.EMS3.ControlTier.Fas
 					}
 					else if(ems3FasList.textBoxModify_mark.Code=="3")
 					{
-						Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxModify_mark,false);
+						Ems3ClnComm.Switch_Control(ems3FasList.textBoxModify_mark,false);
 						ems3FasList.textBoxQty.Focus();
 					}
 				}
@@ -577,13 +567,13 @@ namespace Renlera.EMS3.ControlTier.Fas
 			}
 			else if(ems3FasList.textBoxModify_mark.Code=="3")
 			{
-				Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxModify_mark,false);
+				Ems3ClnComm.Switch_Control(ems3FasList.textBoxModify_mark,false);
 				ems3FasList.textBoxQty.Focus();
 				
 				return ;
 			}
 			
-			Ems3ClnComm.Switch_Control((scTextBox)ems3FasList.textBoxModify_mark,true);
+			Ems3ClnComm.Switch_Control(ems3FasList.textBoxModify_mark,true);
 			ems3FasList.textBoxModify_mark.Focus();
 		}
 
@@ -939,27 +929,19 @@ namespace Renlera.EMS3.ControlTier.Fas
 
 		private void SetItemsNum(BaseUserControl baseControl)
 		{
-			string nItems="0";
-            nItems = Get_E_Num(baseControl);
-			((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text=nItems.ToString();		
+			((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = Get_E_Num(baseControl);
 		}
 		private void DelItemsNum(BaseUserControl baseControl)
 		{
-			string nItems="0";
-            nItems = Get_E_Num(baseControl);
-			((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text=nItems.ToString();	
+			((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = Get_E_Num(baseControl);
 		}	
 		private void ModItemsNum(IDataEntity entity,BaseUserControl baseControl)
 		{
-            string nItems = "0";
-            nItems = Get_E_Num(baseControl);
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = nItems.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = Get_E_Num(baseControl);
         }
         private void ModItemsNumDel(IDataEntity entity, BaseUserControl baseControl)
         {
-            string nItems = "0";
-            nItems = Get_E_Num(baseControl);
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = nItems.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasExg_items.Text = Get_E_Num(baseControl);
 		}	
         private string ValidModifyMarkDel(IDataEntity entity, BaseUserControl baseControl)
         {

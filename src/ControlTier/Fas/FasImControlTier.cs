@@ -347,7 +347,6 @@ namespace Renlera.EMS3.ControlTier.Fas
                 DataRow[] arrSelect = dataTableIm.Select(strSelect);
                 if (arrSelect.Length == 1)
                 {
-                    Object[] objectArray = arrSelect[0].ItemArray;
                     FillTextBox(arrSelect[0], baseControl);
 
                     SetEntNoRead(baseControl);
@@ -392,7 +391,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 
             if (arrSelect.Length == 1)
             {
-                Object[] objectArray = arrSelect[0].ItemArray;
                 return arrSelect[0];
             }
             else
@@ -417,7 +415,6 @@ namespace Renlera.EMS3.ControlTier.Fas
 
                 if (arrSelect.Length == 1)
                 {
-                    Object[] objectArray = arrSelect[0].ItemArray;
                     return true;
                 }
                 else
@@ -449,7 +446,6 @@ namespace Renlera.EMS3.ControlTier.Fas
         protected override void FillListView(DataTable dataTable, BaseUserControl baseControl)
         {
             Instance(baseControl);
-            int nItemsNum = 0;
 
             // 保存到内存数据中
             //
@@ -461,12 +457,7 @@ namespace Renlera.EMS3.ControlTier.Fas
                                                     iRow[6].ToString(), iRow[7].ToString(),
                                                     iRow[8].ToString(), iRow[9].ToString(),
                                                     iRow[10].ToString(),iRow[11].ToString()});
-
-                if (iRow[1].ToString() != "0")
-                    nItemsNum++;
             }
-
-            nItemsNum = 0;
 
             dtShow.Rows.Clear();
             foreach (DataRow iRow in dataTable.Rows)
@@ -480,7 +471,6 @@ namespace Renlera.EMS3.ControlTier.Fas
                                               iRow["Qty"].ToString(),      //申报数量
                                               CodeListSet.CLS.Code2Value("Unit", iRow["Unit"].ToString()),   //计量单位
                                               CodeListSet.CLS.Code2Value("Ems3ModifyMark", iRow[1].ToString())}); //处理标志
-                    nItemsNum++;
                 }
             }
             ems3FasList.listViewIm.DataSource = dtShow;
@@ -1004,32 +994,23 @@ namespace Renlera.EMS3.ControlTier.Fas
         //
         private void SetItemsNum(BaseUserControl baseControl)
         {
-            String i_Num = "0";
-            i_Num = this.Get_I_Num(baseControl);
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = i_Num.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = this.Get_I_Num(baseControl);
         }
         // 在料件备案表中减去料件进口计划数
         //
         private void DelItemsNum(BaseUserControl baseControl)
         {
-            String i_Num = "0";
-            i_Num = this.Get_I_Num(baseControl);
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = i_Num.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = this.Get_I_Num(baseControl);
         }
         // 在料件备案表中修改料件进口计划数
         //
         private void ModItemsNum(IDataEntity entity, BaseUserControl baseControl)
         {
-            String i_Num = "0";
-            i_Num = this.Get_I_Num(baseControl);
-
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = i_Num.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = this.Get_I_Num(baseControl);
         }
         private void ModItemsNumDel(IDataEntity entity, BaseUserControl baseControl)
         {
-            String i_Num = "0";
-            i_Num = this.Get_I_Num(baseControl);
-            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = i_Num.ToString();
+            ((Ems3FasInput)baseControl).ems3FasHdMain.textBoxFasImg_items.Text = this.Get_I_Num(baseControl);
         }
 
         private string Get_I_Num(BaseUserControl baseControl)
