@@ -97,7 +97,7 @@ namespace Renlera.EMS3.ControlTier.Fas
 					MessageBox.Show(e.Message);
 					return false;
 				}
-				return false;
+				return true;
 			}
 		}
 

@@ -106,7 +106,7 @@ namespace Renlera.EMS3.ControlTier.Fas
                     return false;
                 }
 
-                return false;
+                return true;
             }
 
         }
